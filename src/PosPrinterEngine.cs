@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+
+namespace PosPrintingHelper
+{
+    public class PosPrinterEngine
+    {
+        // Sends the given bytes to the print queue of the named printer
+        // as a raw print job.
+        // Throws a Win32Exception when the printer or the job cannot be started.
+        public static void Print(string printerName, byte[] document)
+        {
+            NativeMethods.DOC_INFO_1 di;
+
+            // Fill in the structure with info about this print job.
+            di = new NativeMethods.DOC_INFO_1();
+            // RAW makes the spooler pass the bytes to the printer unchanged, so the ESC/POS
+            // commands are not rendered by a driver.
+            di.pDataType = "RAW";
+            di.pDocName = "Bit Image Test";
+
+            IntPtr handle = new IntPtr(0);
+
+            if (NativeMethods.OpenPrinter(printerName.Normalize(), out handle, IntPtr.Zero))
+            {
+
+                // Level 1 tells the spooler that di is a DOC_INFO_1.
+                if (NativeMethods.StartDocPrinter(handle, 1, di))
+                {
+                    int dwWritten;
+                    byte[] data = document;
+                    // WritePrinter takes a pointer, so the bytes are copied into unmanaged memory
+                    // that FreeCoTaskMem releases below.
+                    IntPtr pData = Marshal.AllocCoTaskMem((Int32)data.Length);
+                    Marshal.Copy(data, 0, pData, (Int32)data.Length);
+
+                    if (NativeMethods.StartPagePrinter(handle))
+                    {
+                        NativeMethods.WritePrinter(handle, pData, data.Length, out dwWritten);
+                        NativeMethods.EndPagePrinter(handle);
+                    }
+                    else
+                    {
+                        // The parameterless Win32Exception takes its code from the last Win32
+                        // error.
+                        throw new Win32Exception();
+                    }
+
+                    Marshal.FreeCoTaskMem(pData);
+                    NativeMethods.EndDocPrinter(handle);
+                }
+                else
+                {
+                    throw new Win32Exception();
+                }
+                NativeMethods.ClosePrinter(handle);
+            }
+            else
+            {
+                throw new Win32Exception();
+            }
+        }
+    }
+}
