@@ -144,11 +144,12 @@ namespace PosPrintingHelper
         }
 
         /// <summary>
-        /// Builds the fixed sample receipt in its own stream, apart from the shared buffer. Only
-        /// the logo path is shared, and a missing logo throws here.
+        /// Builds the fixed sample receipt in its own stream, apart from the shared buffer. The
+        /// logo is the one saved in the settings, and a missing logo throws here.
         /// </summary>
         public static byte[] GetDocument()
         {
+            LogoPath = Settings.Default.LogoPath;
             using (var stream = new MemoryStream())
             {
                 using (var bw = new System.IO.BinaryWriter(stream))
@@ -194,13 +195,13 @@ namespace PosPrintingHelper
 
 
                     bw.Write(AsciiControlChars.Escape);
-                    bw.Write((byte)47);
+                    bw.Write((byte)71);
                     bw.Write((byte)1);      //Set the double strike   
                     bw.Write("Tekst double strike ");
                     bw.Write(AsciiControlChars.Newline);
 
                   bw.Write(AsciiControlChars.Escape);
-                    bw.Write((byte)47);
+                    bw.Write((byte)71);
                     bw.Write((byte)0);      //Disable the double strike            
 
 
@@ -424,14 +425,14 @@ namespace PosPrintingHelper
         public static void setDoubleStrike()
         {
             bw.Write(AsciiControlChars.Escape);
-            bw.Write((byte)47);
+            bw.Write((byte)71);
             bw.Write((byte)1);      //Set the double strike         
         }
 
         public static void unSetDoubleStrike() 
         {
             bw.Write(AsciiControlChars.Escape);
-            bw.Write((byte)47);
+            bw.Write((byte)71);
             bw.Write((byte)0);      //Disable the double strike 
         }
 
