@@ -20,7 +20,6 @@ typedef struct
 typedef struct
 {
     char *name;
-    int job;
 } printer;
 
 static int fail(int error)
@@ -42,9 +41,9 @@ int OpenPrinterA(const char *name, printer **handle, void *defaults)
 
 int StartDocPrinterA(printer *p, int level, DOC_INFO_1 *info)
 {
-    p->job = cupsCreateJob(CUPS_HTTP_DEFAULT, p->name, info->pDocName, 0, NULL);
-    if (p->job == 0 || cupsStartDocument(CUPS_HTTP_DEFAULT, p->name, p->job, info->pDocName,
-                                         CUPS_FORMAT_RAW, 1) != HTTP_STATUS_CONTINUE)
+    int job = cupsCreateJob(CUPS_HTTP_DEFAULT, p->name, info->pDocName, 0, NULL);
+    if (job == 0 || cupsStartDocument(CUPS_HTTP_DEFAULT, p->name, job, info->pDocName,
+                                  CUPS_FORMAT_RAW, 1) != HTTP_STATUS_CONTINUE)
         return fail(ERROR_GEN_FAILURE);
     return 1;
 }
