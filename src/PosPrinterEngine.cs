@@ -8,7 +8,8 @@ namespace PosPrintingHelper
     {
         // Sends the given bytes to the print queue of the named printer
         // as a raw print job.
-        // Throws a Win32Exception when the printer or the job cannot be started.
+        // Throws a Win32Exception when the printer or the job cannot be started, or the bytes
+        // cannot all be written.
         public static void Print(string printerName, byte[] document)
         {
             NativeMethods.DOC_INFO_1 di;
@@ -21,6 +22,9 @@ namespace PosPrintingHelper
             di.pDocName = "Bit Image Test";
 
             IntPtr handle = new IntPtr(0);
+            // The parameterless Win32Exception takes its code from the last Win32 error, so a
+            // failure is kept here and thrown once the job and the printer are closed.
+            Win32Exception error = null;
 
             if (NativeMethods.OpenPrinter(printerName.Normalize(), out handle, IntPtr.Zero))
             {
@@ -37,14 +41,16 @@ namespace PosPrintingHelper
 
                     if (NativeMethods.StartPagePrinter(handle))
                     {
-                        NativeMethods.WritePrinter(handle, pData, data.Length, out dwWritten);
+                        // A refused or short write fails the job too.
+                        if (!NativeMethods.WritePrinter(handle, pData, data.Length, out dwWritten) || dwWritten != data.Length)
+                        {
+                            error = new Win32Exception();
+                        }
                         NativeMethods.EndPagePrinter(handle);
                     }
                     else
                     {
-                        // The parameterless Win32Exception takes its code from the last Win32
-                        // error.
-                        throw new Win32Exception();
+                        error = new Win32Exception();
                     }
 
                     Marshal.FreeCoTaskMem(pData);
@@ -52,9 +58,13 @@ namespace PosPrintingHelper
                 }
                 else
                 {
-                    throw new Win32Exception();
+                    error = new Win32Exception();
                 }
                 NativeMethods.ClosePrinter(handle);
+                if (error != null)
+                {
+                    throw error;
+                }
             }
             else
             {

@@ -186,7 +186,7 @@ namespace PosPrintingHelper
                     bw.Write(AsciiControlChars.Escape);
                     bw.Write((byte)45);
                     bw.Write((byte)1);      //Set the underline mode to 1
-                    bw.Write("Tekst podkreslony EMPH");
+                    bw.Write("Tekst podkreslony EMPH".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                     bw.Write(AsciiControlChars.Escape);
@@ -197,7 +197,7 @@ namespace PosPrintingHelper
                     bw.Write(AsciiControlChars.Escape);
                     bw.Write((byte)71);
                     bw.Write((byte)1);      //Set the double strike   
-                    bw.Write("Tekst double strike ");
+                    bw.Write("Tekst double strike ".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                   bw.Write(AsciiControlChars.Escape);
@@ -208,13 +208,13 @@ namespace PosPrintingHelper
                     bw.Write(AsciiControlChars.Escape);
                     bw.Write((byte)45);
                     bw.Write((byte)1);      //Set the underline mode to 1
-                    bw.Write("Tekst Podkreslony 1 ");
+                    bw.Write("Tekst Podkreslony 1 ".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                     bw.Write(AsciiControlChars.Escape);
                     bw.Write((byte)45);
                     bw.Write((byte)2);      //Set the underline mode to 2
-                    bw.Write("Tekst Podkreslony 2 ");
+                    bw.Write("Tekst Podkreslony 2 ".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                     bw.Write(AsciiControlChars.Escape);
@@ -224,7 +224,7 @@ namespace PosPrintingHelper
                     bw.Write(AsciiControlChars.GroupSeparator);
                     bw.Write('B');
                     bw.Write((byte)1);      //Set the reverse mode
-                    bw.Write("Tekst odwrotny ");
+                    bw.Write("Tekst odwrotny ".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                     bw.Write(AsciiControlChars.GroupSeparator);
@@ -235,7 +235,7 @@ namespace PosPrintingHelper
                     bw.Write(AsciiControlChars.Escape);
                     bw.Write('M');
                     bw.Write((byte)1);
-                    bw.Write("Czcionka typu B");
+                    bw.Write("Czcionka typu B".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                     //resume to the origin font
@@ -257,14 +257,14 @@ namespace PosPrintingHelper
                     string hexValue = value.Substring(2);
                     int intValue = int.Parse(hexValue, System.Globalization.NumberStyles.AllowHexSpecifier);
                     bw.Write((byte)33);
-                    bw.Write(intValue);
-                    bw.Write("Tekst double strike ");
+                    bw.Write((byte)intValue);
+                    bw.Write("Tekst double strike ".ToCharArray());
                     bw.Write(AsciiControlChars.Newline);
 
                     //GS !
                     bw.Write(AsciiControlChars.GroupSeparator);
                     bw.Write((byte)33);
-                    bw.Write(0);
+                    bw.Write((byte)0);
 
                     //Cut
                     bw.Write(AsciiControlChars.GroupSeparator);
@@ -513,14 +513,14 @@ namespace PosPrintingHelper
             string hexValue = value.Substring(2);
             int intValue = int.Parse(hexValue, System.Globalization.NumberStyles.AllowHexSpecifier);
             bw.Write((byte)33);
-            bw.Write(size);
+            bw.Write((byte)size);
         }
 
         public static void resetSize()
         {
             bw.Write(AsciiControlChars.GroupSeparator);
             bw.Write((byte)33);
-            bw.Write(0);
+            bw.Write((byte)0);
         }
 
         public static void printSize(int weight, int height, string text)

@@ -47,13 +47,14 @@ public class PosPrintingHelperTests
             PosPrinterHelper.alignRight();
             PosPrinterHelper.setSize(1, 1);
             PosPrinterHelper.printTab();
+            PosPrinterHelper.resetSize();
             PosPrinterHelper.printDoubleStrike("x");
             PosPrinterHelper.printDivider();
             PosPrinterHelper.finishPrintotsPrepare();
         });
 
         Assert.Equal(Bajty(27, '@', "Zazolc gesla jazn ACELNOSZZ\n", 29, 'B', 1, 27, 'M', 1, 27, 'a', 2,
-            29, '!', 17, 0, 0, 0, 9, 27, 'G', 1, "x\n", 27, 'G', 0,
+            29, '!', 17, 9, 29, '!', 0, 27, 'G', 1, "x\n", 27, 'G', 0,
             27, 'a', 1, "------------------------------\n", 27, 'a', 0, 29, 'V', 66, 3), wydruk);
     }
 
@@ -126,11 +127,14 @@ public class PosPrintingHelperTests
             Settings.Default.Reload();
             Assert.Equal(logo, Settings.Default.LogoPath);
 
-            string wydruk = Tekst(Printed(() => Pole<Button>(okno, "button2").PerformClick()));
-            Assert.StartsWith(Tekst(Bajty(27, '@').Concat(LogoBajty).ToArray()), wydruk);
-            Assert.Contains(Tekst(Bajty(29, 'k', 2, "2220000002059", 0)), wydruk);
-            Assert.Contains(Tekst(Bajty(27, 'G', 1)), wydruk);
-            Assert.EndsWith(Tekst(Bajty(29, 'V', 66, 3)), wydruk);
+            Assert.Equal(Bajty(27, '@').Concat(LogoBajty).Concat(Bajty(29, 'h', 50, 29, 'w', 50,
+                29, 'k', 2, "2220000002059", 0, 10,
+                27, '-', 1, "Tekst podkreslony EMPH\n", 27, '-', 0,
+                27, 'G', 1, "Tekst double strike \n", 27, 'G', 0,
+                27, '-', 1, "Tekst Podkreslony 1 \n", 27, '-', 2, "Tekst Podkreslony 2 \n", 27, '-', 0,
+                29, 'B', 1, "Tekst odwrotny \n", 29, 'B', 0, 27, 'M', 1, "Czcionka typu B\n", 27, 'M', 0,
+                29, '!', 0x42, "Tekst double strike \n", 29, '!', 0, 29, 'V', 66, 3)),
+                Printed(() => Pole<Button>(okno, "button2").PerformClick()));
         }
     }
 
@@ -179,11 +183,6 @@ public class PosPrintingHelperTests
     static byte[] Bajty(params object[] czesci)
     {
         return czesci.SelectMany(c => c is string s ? Encoding.ASCII.GetBytes(s) : new[] { Convert.ToByte(c) }).ToArray();
-    }
-
-    static string Tekst(byte[] bajty)
-    {
-        return new string(bajty.Select(b => (char)b).ToArray());
     }
 
     static T Pole<T>(Form1 okno, string nazwa)
