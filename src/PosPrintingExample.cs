@@ -5,10 +5,6 @@ using System.Windows.Forms;
 
 namespace PosPrintingHelper
 {
-    public class PlaceholderClass
-    {
-
-    }
     public partial class Form1 : Form
     {
         /// <summary>
