@@ -37,7 +37,7 @@ namespace PosPrintingHelper
 
 
 
-        private void button3_Click(object sender, EventArgs e)
+        private void bWybPlik_Click(object sender, EventArgs e)
         {
             tLogo.Text = pytajOplik(tLogo.Text, "bmp");
         }
@@ -87,7 +87,7 @@ namespace PosPrintingHelper
             PosPrinterHelper.finishPrintotsPrepare();
             bStart.Enabled = true;
             bZakoncz.Enabled = false;
-            bgPritnt.Enabled = false;
+            bgPrint.Enabled = false;
 
         }
 
@@ -96,7 +96,7 @@ namespace PosPrintingHelper
             PosPrinterHelper.startPrintotsPrepare();
             bStart.Enabled = false;
             bZakoncz.Enabled = true;
-            bgPritnt.Enabled = true;
+            bgPrint.Enabled = true;
         }
 
         private void bLogo_Click(object sender, EventArgs e)

@@ -45,7 +45,7 @@ namespace PosPrintingHelper
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.textBox1 = new System.Windows.Forms.TextBox();
-            this.bgPritnt = new System.Windows.Forms.GroupBox();
+            this.bgPrint = new System.Windows.Forms.GroupBox();
             this.bTab = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.nudEanW = new System.Windows.Forms.NumericUpDown();
@@ -76,7 +76,7 @@ namespace PosPrintingHelper
             this.bStart = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
-            this.bgPritnt.SuspendLayout();
+            this.bgPrint.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudEanW)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEanH)).BeginInit();
             this.groupBox2.SuspendLayout();
@@ -157,7 +157,7 @@ namespace PosPrintingHelper
             this.bWybPlik.TabIndex = 7;
             this.bWybPlik.Text = "...";
             this.bWybPlik.UseVisualStyleBackColor = true;
-            this.bWybPlik.Click += new System.EventHandler(this.button3_Click);
+            this.bWybPlik.Click += new System.EventHandler(this.bWybPlik_Click);
             // 
             // openFileDialog1
             // 
@@ -166,7 +166,7 @@ namespace PosPrintingHelper
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.textBox1);
-            this.groupBox1.Controls.Add(this.bgPritnt);
+            this.groupBox1.Controls.Add(this.bgPrint);
             this.groupBox1.Controls.Add(this.bZakoncz);
             this.groupBox1.Controls.Add(this.bStart);
             this.groupBox1.Location = new System.Drawing.Point(13, 121);
@@ -184,39 +184,39 @@ namespace PosPrintingHelper
             this.textBox1.TabIndex = 4;
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             // 
-            // bgPritnt
+            // bgPrint
             // 
-            this.bgPritnt.Controls.Add(this.bTab);
-            this.bgPritnt.Controls.Add(this.label5);
-            this.bgPritnt.Controls.Add(this.nudEanW);
-            this.bgPritnt.Controls.Add(this.label6);
-            this.bgPritnt.Controls.Add(this.nudEanH);
-            this.bgPritnt.Controls.Add(this.cbSubText);
-            this.bgPritnt.Controls.Add(this.cbCheckSum);
-            this.bgPritnt.Controls.Add(this.bBarCode);
-            this.bgPritnt.Controls.Add(this.groupBox2);
-            this.bgPritnt.Controls.Add(this.label4);
-            this.bgPritnt.Controls.Add(this.nudSzer);
-            this.bgPritnt.Controls.Add(this.label3);
-            this.bgPritnt.Controls.Add(this.nudWys);
-            this.bgPritnt.Controls.Add(this.bPrintLine);
-            this.bgPritnt.Controls.Add(this.bReverse);
-            this.bgPritnt.Controls.Add(this.bUnderline);
-            this.bgPritnt.Controls.Add(this.bEmp);
-            this.bgPritnt.Controls.Add(this.button3);
-            this.bgPritnt.Controls.Add(this.bRight);
-            this.bgPritnt.Controls.Add(this.bCenter);
-            this.bgPritnt.Controls.Add(this.bLeft);
-            this.bgPritnt.Controls.Add(this.bFontB);
-            this.bgPritnt.Controls.Add(this.bFontA);
-            this.bgPritnt.Controls.Add(this.bLogo);
-            this.bgPritnt.Enabled = false;
-            this.bgPritnt.Location = new System.Drawing.Point(141, 16);
-            this.bgPritnt.Name = "bgPritnt";
-            this.bgPritnt.Size = new System.Drawing.Size(415, 166);
-            this.bgPritnt.TabIndex = 3;
-            this.bgPritnt.TabStop = false;
-            this.bgPritnt.Text = "drukuj";
+            this.bgPrint.Controls.Add(this.bTab);
+            this.bgPrint.Controls.Add(this.label5);
+            this.bgPrint.Controls.Add(this.nudEanW);
+            this.bgPrint.Controls.Add(this.label6);
+            this.bgPrint.Controls.Add(this.nudEanH);
+            this.bgPrint.Controls.Add(this.cbSubText);
+            this.bgPrint.Controls.Add(this.cbCheckSum);
+            this.bgPrint.Controls.Add(this.bBarCode);
+            this.bgPrint.Controls.Add(this.groupBox2);
+            this.bgPrint.Controls.Add(this.label4);
+            this.bgPrint.Controls.Add(this.nudSzer);
+            this.bgPrint.Controls.Add(this.label3);
+            this.bgPrint.Controls.Add(this.nudWys);
+            this.bgPrint.Controls.Add(this.bPrintLine);
+            this.bgPrint.Controls.Add(this.bReverse);
+            this.bgPrint.Controls.Add(this.bUnderline);
+            this.bgPrint.Controls.Add(this.bEmp);
+            this.bgPrint.Controls.Add(this.button3);
+            this.bgPrint.Controls.Add(this.bRight);
+            this.bgPrint.Controls.Add(this.bCenter);
+            this.bgPrint.Controls.Add(this.bLeft);
+            this.bgPrint.Controls.Add(this.bFontB);
+            this.bgPrint.Controls.Add(this.bFontA);
+            this.bgPrint.Controls.Add(this.bLogo);
+            this.bgPrint.Enabled = false;
+            this.bgPrint.Location = new System.Drawing.Point(141, 16);
+            this.bgPrint.Name = "bgPrint";
+            this.bgPrint.Size = new System.Drawing.Size(415, 166);
+            this.bgPrint.TabIndex = 3;
+            this.bgPrint.TabStop = false;
+            this.bgPrint.Text = "drukuj";
             // 
             // bTab
             // 
@@ -516,8 +516,8 @@ namespace PosPrintingHelper
             this.Load += new System.EventHandler(this.Form1_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.bgPritnt.ResumeLayout(false);
-            this.bgPritnt.PerformLayout();
+            this.bgPrint.ResumeLayout(false);
+            this.bgPrint.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudEanW)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEanH)).EndInit();
             this.groupBox2.ResumeLayout(false);
@@ -545,7 +545,7 @@ namespace PosPrintingHelper
         /// Starts disabled. bStart enables it and bZakoncz disables it again, so receipt steps are
         /// only clickable between those two calls.
         /// </summary>
-        private GroupBox bgPritnt;
+        private GroupBox bgPrint;
         private Button bReverse;
         private Button bUnderline;
         private Button bEmp;
