@@ -33,16 +33,15 @@ namespace PosPrintingHelper
                 if (NativeMethods.StartDocPrinter(handle, 1, di))
                 {
                     int dwWritten;
-                    byte[] data = document;
                     // WritePrinter takes a pointer, so the bytes are copied into unmanaged memory
                     // that FreeCoTaskMem releases below.
-                    IntPtr pData = Marshal.AllocCoTaskMem((Int32)data.Length);
-                    Marshal.Copy(data, 0, pData, (Int32)data.Length);
+                    IntPtr pData = Marshal.AllocCoTaskMem(document.Length);
+                    Marshal.Copy(document, 0, pData, document.Length);
 
                     if (NativeMethods.StartPagePrinter(handle))
                     {
                         // A refused or short write fails the job too.
-                        if (!NativeMethods.WritePrinter(handle, pData, data.Length, out dwWritten) || dwWritten != data.Length)
+                        if (!NativeMethods.WritePrinter(handle, pData, document.Length, out dwWritten) || dwWritten != document.Length)
                         {
                             error = new Win32Exception();
                         }
