@@ -180,7 +180,7 @@ namespace PosPrintingHelper
 
                     string barcodestr = "2220000002059";
                     bw.Write(barcodestr.ToCharArray());
-                    bw.Write((byte)0);      //Send code
+                    bw.Write(AsciiControlChars.Nul);      //Send code
                     bw.Write(AsciiControlChars.Newline);
 
                     bw.Write(AsciiControlChars.Escape);
@@ -365,7 +365,7 @@ namespace PosPrintingHelper
             // The code must not contain a NUL, since that byte ends the barcode data. CodeType
             // must select a NUL-terminated form.
             bw.Write(code.ToCharArray());
-            bw.Write((byte)0);
+            bw.Write(AsciiControlChars.Nul);
 
             if ( addText)
             {
